@@ -7,9 +7,8 @@ namespace WellaVex
     {
         public IsWorkMechPatch_Mod(ModContentPack content) : base(content)
         {
-            var h = new Harmony("WellaVex");
             // PatchAll scans only this assembly, and "WellaVex" tags every patch it applies.
-            h.PatchAll(); // Finds IsWorkMechPatch and applies it
+            new Harmony("WellaVex").PatchAll(); // Finds IsWorkMechPatch and applies it
         }
     }
 }
